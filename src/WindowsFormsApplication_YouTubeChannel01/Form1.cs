@@ -20,6 +20,7 @@ using System.Xml;
 using YoutubeExplode;
 using YoutubeExplode.Converter;
 using YoutubeExplode.Models.MediaStreams;
+using File = System.IO.File;
 
 
 
@@ -693,7 +694,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
                         {
                             // The user page HTML is fetched and scraped for "channel_id=". The
                             // capture stops at '/', '"', '>' or a space.
-                            channelHTML = wc.DownloadString("https://www.youtube.com/user/" + userId);
+                            channelHTML = wc.DownloadString(WindowsFormsApplication_YouTubeChannel01.Properties.Settings.Default.YouTubeUrl + "user/" + userId);
                         }
                         catch (Exception ex)
                         {
