@@ -749,6 +749,9 @@ namespace WindowsFormsApplication_YouTubeChannel01
                     HashSet<string> idDict = new HashSet<string>();
                     foreach (var r in rl)
                     {
+                        // Each region is searched again from its newest video.
+                        before = null;
+                        PublishedBefore = null;
                         while (true)
                         {
                             // 実行
