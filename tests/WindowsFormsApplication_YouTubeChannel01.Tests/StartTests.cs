@@ -25,5 +25,29 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
                 }
             });
         }
+
+        [Fact]
+        public void AboutBoxShowsTheAssemblysProductAndOkClosesIt()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = Ui.Open())
+                {
+                    string product = null, version = null;
+                    bool shown = false;
+                    Ui.OnDialog(form, dialog =>
+                    {
+                        product = Ui.Get<Label>(dialog, "labelProductName").Text;
+                        version = Ui.Get<Label>(dialog, "labelVersion").Text;
+                        Ui.Get<Button>(dialog, "okButton").PerformClick();
+                        return shown = true;
+                    });
+                    Ui.Get<ToolStripMenuItem>(form, "バージョン情報ToolStripMenuItem").PerformClick();
+                    Assert.True(shown);
+                    Assert.Equal("YouTubeチャンネル動画・ユーザ動画まとめてDL", product);
+                    Assert.Contains(typeof(Form1).Assembly.GetName().Version.ToString(), version);
+                }
+            });
+        }
     }
 }
