@@ -50,6 +50,124 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
                     Assert.Equal(1, rows.Count);
                     Assert.Equal("夕方の風景", rows[0].Cells["titleDataGridViewTextBoxColumn1"].Value);
                     Assert.Contains("stdA0000002", File.ReadAllText("videolist.xml"));
+
+                    DownloadOne(form, "stdA0000002");
+                    Assert.EndsWith("■エラー■動画は保存済みです\r\n", Ui.Log(form));
+                }
+            });
+        }
+
+        [Fact]
+        public void MuxedStreamTallerThanTheVideoOnlyStreamIsSavedAsIs()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = StandIn.Open())
+                {
+                    DownloadOne(form, "https://youtu.be/stdA0000001");
+                    Assert.Contains("360p / Aac, mode=muxed", Ui.Log(form));
+                    string file = "./video/20190110-090000_stdA0000001_240_朝の風景.mp4";
+                    Assert.Equal("audio,video", Probe(file));
+                }
+            });
+        }
+
+        [Fact]
+        public void VideoWithoutStreamsIsLoggedAsAFailure()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = StandIn.Open())
+                {
+                    DownloadOne(form, "stdA0000005");
+                    Assert.Contains("■エラー■動画リソースのリストが空です", Ui.Log(form));
+                    Assert.False(Directory.Exists("video") && Directory.GetFiles("video").Length > 0);
+                }
+            });
+        }
+
+        [Fact]
+        public void SeveralLinksSkipDuplicatesAndSavedOnesAndCountTheFilteredOnes()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = StandIn.Open())
+                {
+                    DownloadOne(form, "stdB0000002");
+                    Ui.Get<TextBox>(form, "textBoxMainDownloadVideoMulti").Text =
+                        "https://youtu.be/stdB0000001 and https://www.youtube.com/watch?v=stdB0000001\r\n"
+                        + "saved: https://www.youtube.com/watch?v=stdB0000002, other channel: https://youtu.be/stdA0000003";
+                    Ui.Get<TextBox>(form, "textBoxMainDownloadVideoMultiFilterChannel").Text = "UCstandInChannelB00000002";
+                    Ui.Click(form, "buttonMainDownloadVideoMulti");
+                    Assert.Contains("検出されたURL: 4個", Ui.Log(form));
+                    Assert.Contains("未保存の動画: 2個", Ui.Log(form));
+                    Assert.Contains("チャンネルIDが一致しないため保存されませんでした", Ui.Log(form));
+                    Assert.Contains("(成功: 1 件, 失敗・フィルタ済み: 1件)", Ui.Log(form));
+                    Assert.Equal(2, Directory.GetFiles("video", "*.mp4").Length);
+
+                    Ui.Get<TextBox>(form, "textBoxMainDownloadVideoMultiFilterChannel").Text = "";
+                    Ui.Click(form, "buttonMainDownloadVideoMulti");
+                    Assert.True(File.Exists("./video/20190310-090000_stdA0000003_360_夜景: 前編-後編?.mp4"), Ui.Log(form));
+                }
+            });
+        }
+
+        static bool[] Column(Form1 form, string column)
+        {
+            Ui.Get<TabControl>(form, "tabControlMain").SelectedIndex = 1;
+            Ui.Pump(100);
+            return Ui.Get<DataGridView>(form, "dataGridViewChannelVideoList").Rows.Cast<DataGridViewRow>()
+                .Select(r => (bool)r.Cells[column].Value).ToArray();
+        }
+
+        [Fact]
+        public void SaveDownloadsOnlyTheCheckedRowsAndMarksThemSaved()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = StandIn.Open())
+                {
+                    Ui.Get<TextBox>(form, "textBoxChannelId").Text = StandIn.ChannelA;
+                    Ui.Click(form, "buttonMainChannelGetVideoList");
+                    var grid = Ui.Get<DataGridView>(form, "dataGridViewChannelVideoList");
+                    grid.Rows[0].Cells["downloadDataGridViewCheckBoxColumn"].Value = false;
+                    grid.Rows[2].Cells["downloadDataGridViewCheckBoxColumn"].Value = false;
+                    Ui.Click(form, "buttonMainChannelVideoDownload");
+                    Assert.Contains("処理開始(3件)", Ui.Log(form));
+                    Assert.Equal(new[] { false, true, false, true, true }, Column(form, "downloadedDataGridViewCheckBoxColumn"));
+                    Assert.Equal(new[] { "stdA0000001", "stdA0000002", "stdA0000004" },
+                        Directory.GetFiles("video", "*.mp4").Select(f => Path.GetFileName(f).Split('_')[1]).OrderBy(id => id));
+                }
+            });
+        }
+
+        [Fact]
+        public void AutoWatchTickIsSkippedDuringAFetchAndSavesOnlyTheVideosSinceTheDate()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = StandIn.Open())
+                {
+                    Ui.Get<TextBox>(form, "textBoxChannelId").Text = "UCstandInChannelB00000002";
+                    Ui.Get<DateTimePicker>(form, "dateTimePickerSettingAutoWatchDate").Value = new System.DateTime(2020, 6, 15);
+                    Ui.Get<Button>(form, "buttonMainChannelGetVideoList").PerformClick();
+                    Ui.Get<Button>(form, "buttonSettingAutoWatchForceTick").PerformClick();
+                    Ui.PumpUntil(() => !Ui.Get<bool>(form, "timerWorking"));
+                    Assert.DoesNotContain("タイマーにより巡回を開始します", Ui.Log(form));
+
+                    Ui.Get<NumericUpDown>(form, "numericUpDownSettingAutoWatchInterval").Value = 2;
+                    Ui.Get<CheckBox>(form, "checkBoxSettingAutoWatchEnable").Checked = true;
+                    var timer = Ui.Get<Timer>(form, "timerAutoWatch");
+                    Assert.True(timer.Enabled);
+                    Assert.Equal(120000, timer.Interval);
+                    Ui.Get<CheckBox>(form, "checkBoxSettingAutoWatchEnable").Checked = false;
+
+                    Ui.Click(form, "buttonSettingAutoWatchForceTick");
+                    Assert.Contains("タイマーによる巡回を完了しました", Ui.Log(form));
+                    Assert.Equal(new[] { true, false }, Column(form, "downloadDataGridViewCheckBoxColumn"));
+                    Assert.Equal(new[] { true, false }, Column(form, "downloadedDataGridViewCheckBoxColumn"));
+                    Assert.Single(Directory.GetFiles("video", "*_stdB0000002_*.mp4"));
+                    Assert.Single(Directory.GetFiles("video", "*.mp4"));
                 }
             });
         }

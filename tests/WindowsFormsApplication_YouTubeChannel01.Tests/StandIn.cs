@@ -33,10 +33,9 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
                 throw new InvalidOperationException("the stand-in server did not start");
             Url = "http://127.0.0.1:" + port + "/";
             Environment.SetEnvironmentVariable("YOUTUBE_STANDIN_URL", Url);
-            Ui.Settings["YouTubeUrl"] = Url;
         }
 
-        public string Url { get; }
+        static string Url;
 
         public void Dispose()
         {
@@ -50,6 +49,7 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
             Directory.CreateDirectory(folder);
             Directory.SetCurrentDirectory(folder);
             var form = Ui.Open();
+            Ui.Settings["YouTubeUrl"] = Url;
             Ui.Get<TextBox>(form, "textBoxSettingApiAppName").Text = "tests";
             Ui.Get<TextBox>(form, "textBoxSettingApiKey").Text = "test-key";
             Ui.Get<TextBox>(form, "textBoxRegionCode").Text = "";

@@ -53,8 +53,10 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
 
         static Thread UiThread;
 
+        /// <summary>Opens Form1 with the settings as the program starts with them.</summary>
         public static Form1 Open()
         {
+            Settings.Reload();
             var form = new Form1();
             form.Show();
             Pump(200);
