@@ -160,8 +160,8 @@ namespace YouTubeStandIn
                     using (var graphics = Graphics.FromImage(bitmap))
                     using (var stream = new MemoryStream())
                     {
-                        int hash = id.Aggregate(17, (h, c) => h * 31 + c) & 0xffffff;
-                        graphics.Clear(Color.FromArgb(hash >> 16, (hash >> 8) & 0xff, hash & 0xff));
+                        int rgb = new Random(id.Aggregate(17, (h, c) => h * 31 + c)).Next(0x1000000);
+                        graphics.Clear(Color.FromArgb(rgb >> 16, (rgb >> 8) & 0xff, rgb & 0xff));
                         bitmap.Save(stream, ImageFormat.Jpeg);
                         Send(response, 200, "image/jpeg", stream.ToArray());
                     }

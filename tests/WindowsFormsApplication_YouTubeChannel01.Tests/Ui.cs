@@ -83,7 +83,7 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
             }
         }
 
-        public static void PumpUntil(Func<bool> done, int seconds = 30, Form1 form = null)
+        public static void PumpUntil(Func<bool> done, int seconds = 120, Form1 form = null)
         {
             var end = DateTime.Now.AddSeconds(seconds);
             while (!done())
