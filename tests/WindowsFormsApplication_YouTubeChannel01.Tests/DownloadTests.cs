@@ -24,12 +24,6 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
             }
         }
 
-        static void DownloadOne(Form1 form, string text)
-        {
-            Ui.Get<TextBox>(form, "textBoxMainDownloadVideo").Text = text;
-            Ui.Click(form, "buttonMainDownloadVideo");
-        }
-
         [Fact]
         public void WatchUrlSavesTheVideoWithItsXmlThumbnailRowAndListFile()
         {
@@ -37,21 +31,20 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
             {
                 using (var form = StandIn.Open())
                 {
-                    DownloadOne(form, "https://www.youtube.com/watch?v=stdA0000002&t=10s");
+                    StandIn.Download(form, "https://www.youtube.com/watch?v=stdA0000002&t=10s");
                     string file = "./video/20190210-090000_stdA0000002_360_夕方の風景.mp4";
                     Assert.True(File.Exists(file), Ui.Log(form));
                     Assert.Equal("audio,video", Probe(file));
                     Assert.True(File.Exists(file + ".xml"));
                     Assert.True(File.Exists(file + ".jpg"));
                     Assert.Contains("mode=muxing", Ui.Log(form));
-                    Ui.Get<TabControl>(form, "tabControlMain").SelectedIndex = 2;
-                    Ui.Pump(100);
+                    Ui.ShowTab(form, 2);
                     var rows = Ui.Get<DataGridView>(form, "dataGridViewSavedVideos").Rows;
                     Assert.Equal(1, rows.Count);
                     Assert.Equal("夕方の風景", rows[0].Cells["titleDataGridViewTextBoxColumn1"].Value);
                     Assert.Contains("stdA0000002", File.ReadAllText("videolist.xml"));
 
-                    DownloadOne(form, "stdA0000002");
+                    StandIn.Download(form, "stdA0000002");
                     Assert.EndsWith("■エラー■動画は保存済みです\r\n", Ui.Log(form));
                 }
             });
@@ -64,7 +57,7 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
             {
                 using (var form = StandIn.Open())
                 {
-                    DownloadOne(form, "https://youtu.be/stdA0000001");
+                    StandIn.Download(form, "https://youtu.be/stdA0000001");
                     Assert.Contains("360p / Aac, mode=muxed", Ui.Log(form));
                     string file = "./video/20190110-090000_stdA0000001_240_朝の風景.mp4";
                     Assert.Equal("audio,video", Probe(file));
@@ -79,7 +72,7 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
             {
                 using (var form = StandIn.Open())
                 {
-                    DownloadOne(form, "stdA0000005");
+                    StandIn.Download(form, "stdA0000005");
                     Assert.Contains("■エラー■動画リソースのリストが空です", Ui.Log(form));
                     Assert.False(Directory.Exists("video") && Directory.GetFiles("video").Length > 0);
                 }
@@ -93,7 +86,7 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
             {
                 using (var form = StandIn.Open())
                 {
-                    DownloadOne(form, "stdB0000002");
+                    StandIn.Download(form, "stdB0000002");
                     Ui.Get<TextBox>(form, "textBoxMainDownloadVideoMulti").Text =
                         "https://youtu.be/stdB0000001 and https://www.youtube.com/watch?v=stdB0000001\r\n"
                         + "saved: https://www.youtube.com/watch?v=stdB0000002, other channel: https://youtu.be/stdA0000003";
@@ -114,8 +107,7 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
 
         static bool[] Column(Form1 form, string column)
         {
-            Ui.Get<TabControl>(form, "tabControlMain").SelectedIndex = 1;
-            Ui.Pump(100);
+            Ui.ShowTab(form, 1);
             return Ui.Get<DataGridView>(form, "dataGridViewChannelVideoList").Rows.Cast<DataGridViewRow>()
                 .Select(r => (bool)r.Cells[column].Value).ToArray();
         }

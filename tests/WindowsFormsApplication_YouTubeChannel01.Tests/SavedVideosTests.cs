@@ -9,16 +9,9 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
     [Collection("stand-in")]
     public class SavedVideosTests
     {
-        static void Download(Form1 form, string id)
-        {
-            Ui.Get<TextBox>(form, "textBoxMainDownloadVideo").Text = id;
-            Ui.Click(form, "buttonMainDownloadVideo");
-        }
-
         static DataGridViewRowCollection SavedRows(Form1 form)
         {
-            Ui.Get<TabControl>(form, "tabControlMain").SelectedIndex = 2;
-            Ui.Pump(100);
+            Ui.ShowTab(form, 2);
             return Ui.Get<DataGridView>(form, "dataGridViewSavedVideos").Rows;
         }
 
@@ -53,7 +46,7 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
                 string listFile;
                 using (var form = StandIn.Open())
                 {
-                    Download(form, "stdB0000002");
+                    StandIn.Download(form, "stdB0000002");
                     listFile = Path.GetFullPath("saved/list.xml");
                     Directory.CreateDirectory("saved");
                     ChooseFile(form, Ui.Get<SaveFileDialog>(form, "saveFileDialogSetting"), listFile, "設定を保存SToolStripMenuItem");
@@ -75,8 +68,7 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
                     var video = (Google.Apis.YouTube.v3.Data.Video)item.GetType().GetProperty("Video").GetValue(item);
                     Assert.Equal("UCstandInChannelB00000002", video.Snippet.ChannelId);
 
-                    Ui.Get<TabControl>(form, "tabControlMain").SelectedIndex = 1;
-                    Ui.Pump(100);
+                    Ui.ShowTab(form, 1);
                     var listed = Ui.Get<DataGridView>(form, "dataGridViewChannelVideoList").Rows.Cast<DataGridViewRow>()
                         .ToDictionary(r => (string)r.Cells["idDataGridViewTextBoxColumn"].Value, r => (bool)r.Cells["downloadedDataGridViewCheckBoxColumn"].Value);
                     Assert.True(listed["stdB0000002"]);
@@ -92,8 +84,8 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
             {
                 using (var form = StandIn.Open())
                 {
-                    Download(form, "stdB0000002");
-                    Download(form, "stdA0000002");
+                    StandIn.Download(form, "stdB0000002");
+                    StandIn.Download(form, "stdA0000002");
                     Assert.Equal(2, SavedRows(form).Count);
                     Ui.Get<TextBox>(form, "textBoxSavedVideoSearch").Text = "Bチャンネル";
                     Ui.Click(form, "buttonSavedVideoSearch");

@@ -55,6 +55,13 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
             Ui.Get<TextBox>(form, "textBoxRegionCode").Text = "";
             return form;
         }
+
+        /// <summary>Saves one video from the upper box of the 個別 tab.</summary>
+        public static void Download(Form1 form, string urlOrId)
+        {
+            Ui.Get<TextBox>(form, "textBoxMainDownloadVideo").Text = urlOrId;
+            Ui.Click(form, "buttonMainDownloadVideo");
+        }
     }
 
     [CollectionDefinition("stand-in")]

@@ -95,6 +95,13 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
             }
         }
 
+        /// <summary>Selects a tab of the main window, so that its grids fill their cells.</summary>
+        public static void ShowTab(Form1 form, int index)
+        {
+            Get<TabControl>(form, "tabControlMain").SelectedIndex = index;
+            Pump(100);
+        }
+
         /// <summary>Selects the tab that holds the control, clicks it and waits until the form's buttons are enabled again.</summary>
         public static void Click(Form1 form, string name)
         {
