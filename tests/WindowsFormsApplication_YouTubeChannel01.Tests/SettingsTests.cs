@@ -8,32 +8,11 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
 {
     public class SettingsTests
     {
-        static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
-        static readonly string ConfigFile = Path.Combine(Folder, "WindowsFormsApplication_YouTubeChannel01.exe.config");
-
-        /// <summary>Starts the program through Program.Main in an AppDomain of its own, with the exe's config, and runs onShown on its window.</summary>
-        static AppDomain Start(CrossAppDomainDelegate onShown)
-        {
-            var domain = AppDomain.CreateDomain("program", null, new AppDomainSetup { ApplicationBase = Folder, ConfigurationFile = ConfigFile });
-            domain.DoCallBack(onShown);
-            domain.ExecuteAssembly(Path.Combine(Folder, "WindowsFormsApplication_YouTubeChannel01.exe"));
-            return domain;
-        }
-
-        static void WhenShown(Action<Form1> action)
-        {
-            EventHandler idle = null;
-            idle = (s, e) =>
-            {
-                Application.Idle -= idle;
-                action((Form1)Application.OpenForms[0]);
-            };
-            Application.Idle += idle;
-        }
+        static readonly string ConfigFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WindowsFormsApplication_YouTubeChannel01.exe.config");
 
         static void ChangeSettingsAndCloseWithYes()
         {
-            WhenShown(form =>
+            Ui.WhenShown(form =>
             {
                 Ui.Get<TabControl>(form, "tabControlMain").SelectedIndex = 3;
                 Ui.Get<TextBox>(form, "textBoxRegionCode").Text = "US,GB";
@@ -48,7 +27,7 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
 
         static void ReadSettingsTab()
         {
-            WhenShown(form =>
+            Ui.WhenShown(form =>
             {
                 AppDomain.CurrentDomain.SetData("textBoxRegionCode", Ui.Get<TextBox>(form, "textBoxRegionCode").Text);
                 AppDomain.CurrentDomain.SetData("numericUpDownMaxCount", Ui.Get<NumericUpDown>(form, "numericUpDownMaxCount").Value);
@@ -66,7 +45,7 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
             {
                 Ui.Run(() =>
                 {
-                    var first = Start(ChangeSettingsAndCloseWithYes);
+                    var first = Ui.Start(ChangeSettingsAndCloseWithYes);
                     Assert.Equal("(vaild)", first.GetData("validity"));
                     AppDomain.Unload(first);
 
@@ -75,7 +54,7 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
                     Assert.Equal("US,GB", xml.SelectSingleNode("//setting[@name='RegionCode']/value").InnerText);
                     Assert.Equal("7", xml.SelectSingleNode("//setting[@name='MaxCount']/value").InnerText);
 
-                    var next = Start(ReadSettingsTab);
+                    var next = Ui.Start(ReadSettingsTab);
                     Assert.Equal("US,GB", next.GetData("textBoxRegionCode"));
                     Assert.Equal(7m, next.GetData("numericUpDownMaxCount"));
                     Assert.Equal("http://localhost:3128", next.GetData("textBoxSetingUseProxy"));

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -22,6 +23,56 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
                     Assert.Contains("起動しました", Ui.Log(form));
                     Assert.Equal(Ui.Settings["RegionCode"], Ui.Get<TextBox>(form, "textBoxRegionCode").Text);
                     Assert.Equal(Ui.Settings["CountPerPage"], Ui.Get<NumericUpDown>(form, "numericUpDownSettingCountPerPage").Value);
+                }
+            });
+        }
+
+        /// <summary>A paint handler throws; the program's message is read and closing answered Yes.</summary>
+        static void ThrowOnTheUiThreadAndAnswerTheMessages()
+        {
+            Ui.WhenShown(form =>
+            {
+                AppDomain.CurrentDomain.SetData("startup", Application.StartupPath);
+                Ui.OnDialog(form, dialog =>
+                {
+                    if (AppDomain.CurrentDomain.GetData("message") == null)
+                        AppDomain.CurrentDomain.SetData("message", string.Join(" ", dialog.GetType()
+                            .GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(dialog))));
+                    dialog.DialogResult = DialogResult.Yes;
+                    return false;
+                });
+                var menu = Ui.Get<MenuStrip>(form, "menuStrip1");
+                PaintEventHandler paint = null;
+                paint = (s, e) =>
+                {
+                    menu.Paint -= paint;
+                    throw new InvalidOperationException("test failure");
+                };
+                menu.Paint += paint;
+                menu.Invalidate();
+            });
+        }
+
+        [Fact]
+        public void UnhandledErrorIsAppendedToErrLogAndShown()
+        {
+            Ui.Run(() =>
+            {
+                var domain = Ui.Start(ThrowOnTheUiThreadAndAnswerTheMessages);
+                string errLog = Path.Combine((string)domain.GetData("startup"), "ErrLog.txt");
+                string message = (string)domain.GetData("message");
+                AppDomain.Unload(domain);
+                try
+                {
+                    Assert.Contains("test failure", message);
+                    string log = File.ReadAllText(errLog);
+                    Assert.Contains("Application_ThreadException", log);
+                    Assert.Contains("{message} test failure", log);
+                }
+                finally
+                {
+                    File.Delete(errLog);
                 }
             });
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -52,6 +53,29 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
         }
 
         static Thread UiThread;
+
+        static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+
+        /// <summary>Starts the program through Program.Main in an AppDomain of its own, with the exe's config, and runs onShown on its window.</summary>
+        public static AppDomain Start(CrossAppDomainDelegate onShown)
+        {
+            var domain = AppDomain.CreateDomain("program", null, new AppDomainSetup { ApplicationBase = Folder, ConfigurationFile = Path.Combine(Folder, "WindowsFormsApplication_YouTubeChannel01.exe.config") });
+            domain.DoCallBack(onShown);
+            domain.ExecuteAssembly(Path.Combine(Folder, "WindowsFormsApplication_YouTubeChannel01.exe"));
+            return domain;
+        }
+
+        /// <summary>Runs action on the program's window once it is shown.</summary>
+        public static void WhenShown(Action<Form1> action)
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                Application.Idle -= idle;
+                action((Form1)Application.OpenForms[0]);
+            };
+            Application.Idle += idle;
+        }
 
         /// <summary>Opens Form1 with the settings as the program starts with them.</summary>
         public static Form1 Open()
