@@ -18,6 +18,8 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
                 Ui.Get<TextBox>(form, "textBoxRegionCode").Text = "US,GB";
                 Ui.Get<NumericUpDown>(form, "numericUpDownMaxCount").Value = 7;
                 Ui.Get<CheckBox>(form, "checkBoxSettingUseProxy").Checked = true;
+                Ui.Get<TextBox>(form, "textBoxSetingUseProxy").Text = "http://[bad";
+                AppDomain.CurrentDomain.SetData("error", Ui.Get<Label>(form, "labelSettingUseProxyValidity").Text);
                 Ui.Get<TextBox>(form, "textBoxSetingUseProxy").Text = "http://localhost:3128";
                 AppDomain.CurrentDomain.SetData("validity", Ui.Get<Label>(form, "labelSettingUseProxyValidity").Text);
                 Ui.OnDialog(form, dialog => { dialog.DialogResult = DialogResult.Yes; return false; });
@@ -46,6 +48,7 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
                 Ui.Run(() =>
                 {
                     var first = Ui.Start(ChangeSettingsAndCloseWithYes);
+                    Assert.StartsWith("Invalid URI", (string)first.GetData("error"));
                     Assert.Equal("(vaild)", first.GetData("validity"));
                     AppDomain.Unload(first);
 
