@@ -80,7 +80,7 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
         }
 
         [Fact]
-        public void SeveralLinksSkipDuplicatesAndSavedOnesAndCountTheFilteredOnes()
+        public void SeveralLinksSkipDuplicatesAndSavedOnesAndCountThoseTheChannelOrNameFilterRejects()
         {
             Ui.Run(() =>
             {
@@ -99,6 +99,10 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
                     Assert.Equal(2, Directory.GetFiles("video", "*.mp4").Length);
 
                     Ui.Get<TextBox>(form, "textBoxMainDownloadVideoMultiFilterChannel").Text = "";
+                    Ui.Get<TextBox>(form, "textBoxMainDownloadVideoMultiFilterUserName").Text = "Stand-in Channel B";
+                    Ui.Click(form, "buttonMainDownloadVideoMulti");
+                    Assert.Contains("ユーザIDが一致しないため保存されませんでした", Ui.Log(form));
+                    Ui.Get<TextBox>(form, "textBoxMainDownloadVideoMultiFilterUserName").Text = "Stand-in Channel A";
                     Ui.Click(form, "buttonMainDownloadVideoMulti");
                     Assert.True(File.Exists("./video/20190310-090000_stdA0000003_360_夜景: 前編-後編?.mp4"), Ui.Log(form));
                 }
