@@ -51,6 +51,26 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
         }
 
         [Fact]
+        public void OneVideoNeedsAnIdAnAppNameAndAnApiKey()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = StandIn.Open())
+                {
+                    StandIn.Download(form, "");
+                    Assert.EndsWith("■エラー■動画IDが検出できません\r\n", Ui.Log(form));
+                    Ui.Get<TextBox>(form, "textBoxSettingApiKey").Text = "";
+                    StandIn.Download(form, "stdA0000002");
+                    Assert.EndsWith("■エラー■ApiKey が空です\r\n", Ui.Log(form));
+                    Ui.Get<TextBox>(form, "textBoxSettingApiAppName").Text = "";
+                    StandIn.Download(form, "stdA0000002");
+                    Assert.EndsWith("■エラー■AppName が空です\r\n", Ui.Log(form));
+                    Assert.False(Directory.Exists("video"));
+                }
+            });
+        }
+
+        [Fact]
         public void MuxedStreamTallerThanTheVideoOnlyStreamIsSavedAsIs()
         {
             Ui.Run(() =>
