@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
-using WindowsFormsApplication_YouTubeChannel01;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -18,25 +17,23 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
     {
         static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
 
+        static Ui()
+        {
+            var thread = new Thread(() =>
+            {
+                foreach (var work in Work.GetConsumingEnumerable())
+                    work();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
         /// <summary>
         /// Runs body on the one UI thread of the tests: WinForms under Mono marshals every await
         /// back to the first thread that made a control.
         /// </summary>
         public static void Run(Action body)
         {
-            lock (Work)
-            {
-                if (UiThread == null)
-                {
-                    UiThread = new Thread(() =>
-                    {
-                        foreach (var work in Work.GetConsumingEnumerable())
-                            work();
-                    }) { IsBackground = true };
-                    UiThread.SetApartmentState(ApartmentState.STA);
-                    UiThread.Start();
-                }
-            }
             Exception error = null;
             using (var done = new ManualResetEventSlim())
             {
@@ -51,8 +48,6 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
         }
-
-        static Thread UiThread;
 
         static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
 
