@@ -425,16 +425,17 @@ namespace WindowsFormsApplication_YouTubeChannel01
 
 
             bool MuxNativeDownload = false;
-            // Gives up only when all three picks are null.
-            if (muxedStream == null && audioStreamInfo == null && videoStreamInfo == null)
+            // Gives up when there is neither a muxed stream nor a video-only and audio pair.
+            if (muxedStream == null && (audioStreamInfo == null || videoStreamInfo == null))
             {
                 this.Invoke(new WriteLogDelegate(WriteLogMethod), new object[] { "リソースが利用可能ではないようです．ライブラリのバージョンが古い可能性があります．", false });
                 return false;
             }
-            // The single muxed file is used only when its height beats the best video-only stream;
-            // otherwise the separate video and audio streams are merged by the converter. Example:
-            // muxed 720 and video-only 1080 gives mode=muxing.
-            if (muxedStream.Resolution.Height > videoStreamInfo.Resolution.Height)
+            // The single muxed file is used when there is no video-only and audio pair, or when its
+            // height beats the best video-only stream; otherwise the separate video and audio
+            // streams are merged by the converter. Example: muxed 720 and video-only 1080 gives
+            // mode=muxing.
+            if (muxedStream != null && (audioStreamInfo == null || videoStreamInfo == null || muxedStream.Resolution.Height > videoStreamInfo.Resolution.Height))
             {
                 MuxNativeDownload = true;
             }
@@ -458,9 +459,9 @@ namespace WindowsFormsApplication_YouTubeChannel01
                 this.Invoke(new WriteLogDelegate(WriteLogMethod), new object[] { " -> video ディレクトリを作成しました", true });
             }
 
-            // The height in the name always comes from the video-only stream, even when the muxed
-            // stream is downloaded.
-            string fullName = "./video/" + fileNamePrefix + videoStreamInfo.Resolution.Height + "_" + ValidFileName(video.Snippet.Title) + ".mp4";
+            // The height in the name comes from the video-only stream, even when the muxed stream
+            // is downloaded; from the muxed stream only when there is no video-only stream.
+            string fullName = "./video/" + fileNamePrefix + (videoStreamInfo != null ? videoStreamInfo.Resolution : muxedStream.Resolution).Height + "_" + ValidFileName(video.Snippet.Title) + ".mp4";
             if (MuxNativeDownload)
             {
                 this.Invoke(new WriteLogDelegate(WriteLogMethod), new object[] { " -> 情報: " + muxedStream.VideoEncoding.ToString() + " " + muxedStream.Resolution.Height + "p / " + muxedStream.AudioEncoding.ToString() + ", mode=muxed", true });

@@ -86,6 +86,23 @@ namespace WindowsFormsApplication_YouTubeChannel01.Tests
         }
 
         [Fact]
+        public void VideoWithoutAMuxedOrAVideoOnlyStreamIsSavedFromTheOther()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = StandIn.Open())
+                {
+                    StandIn.Download(form, "stdC0000001");
+                    Assert.Contains("mode=muxing", Ui.Log(form));
+                    Assert.Equal("audio,video", Probe("./video/20210110-090000_stdC0000001_360_分離ストリームのみ.mp4"));
+                    StandIn.Download(form, "stdC0000002");
+                    Assert.Contains("360p / Aac, mode=muxed", Ui.Log(form));
+                    Assert.Equal("audio,video", Probe("./video/20210210-090000_stdC0000002_360_映像音声一体のみ.mp4"));
+                }
+            });
+        }
+
+        [Fact]
         public void VideoWithoutStreamsIsLoggedAsAFailure()
         {
             Ui.Run(() =>
