@@ -78,9 +78,11 @@ namespace MyYouTube
             {
                 byte[] bytes = Form1.ThumbnailDictionary[Video.Id];
                 ImageConverter ic = new ImageConverter();
-                Image image = (Image)ic.ConvertFrom(bytes);
                 // The decoded image is copied into a new Bitmap, and only the copy is kept.
-                this.Thumbnail = new Bitmap(image);
+                using (Image image = (Image)ic.ConvertFrom(bytes))
+                {
+                    this.Thumbnail = new Bitmap(image);
+                }
             }
             else
             {
@@ -92,8 +94,10 @@ namespace MyYouTube
                 // and fail again each time for this id.
                 Form1.ThumbnailDictionary[Video.Id] = bytes;
                 ImageConverter ic = new ImageConverter();
-                Image image = (Image)ic.ConvertFrom(bytes);
-                this.Thumbnail = new Bitmap(image);
+                using (Image image = (Image)ic.ConvertFrom(bytes))
+                {
+                    this.Thumbnail = new Bitmap(image);
+                }
             }
             this.Title = Video.Snippet.Title;
             this.PublishedAt = Video.Snippet.PublishedAt;
@@ -128,16 +132,20 @@ namespace MyYouTube
             {
                 byte[] bytes = Form1.ThumbnailDictionary[sr.Id.VideoId];
                 ImageConverter ic = new ImageConverter();
-                Image image = (Image)ic.ConvertFrom(bytes);
-                this.Thumbnail = new Bitmap(image);
+                using (Image image = (Image)ic.ConvertFrom(bytes))
+                {
+                    this.Thumbnail = new Bitmap(image);
+                }
             }
             else
             {
                 byte[] bytes = wc.DownloadData(sr.Snippet.Thumbnails.Default__.Url);
                 Form1.ThumbnailDictionary[sr.Id.VideoId] = bytes;
                 ImageConverter ic = new ImageConverter();
-                Image image = (Image)ic.ConvertFrom(bytes);
-                this.Thumbnail = new Bitmap(image);
+                using (Image image = (Image)ic.ConvertFrom(bytes))
+                {
+                    this.Thumbnail = new Bitmap(image);
+                }
             }
             this.Title = sr.Snippet.Title;
             this.PublishedAt = sr.Snippet.PublishedAt;
