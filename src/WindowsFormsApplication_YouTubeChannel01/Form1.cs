@@ -214,6 +214,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
 
             string videoId = this.textBoxMainDownloadVideo.Text;
 
+            timerWorking = true;
             await Task.Run(async () =>
             {
                 if (videoId != "")
@@ -264,6 +265,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
                     return;
                 }
             });
+            timerWorking = false;
 
             this.buttonMainDownloadVideo.Enabled = true;
             this.buttonMainDownloadVideoMulti.Enabled = true;
@@ -372,12 +374,13 @@ namespace WindowsFormsApplication_YouTubeChannel01
             }
 
 
-            // Each call builds its own HttpClient with the proxy from the text box. CheckProxy
-            // also sets WebRequest.DefaultWebProxy as a side effect.
+            // Each call builds its own HttpClient with the proxy from the text box, which is read,
+            // like CheckProxy, on the UI thread. CheckProxy also sets WebRequest.DefaultWebProxy as
+            // a side effect.
             HttpClientHandler hch = new HttpClientHandler();
-            if (CheckProxy())
+            if ((bool)this.Invoke(new Func<bool>(CheckProxy)))
             {
-                var wp = new WebProxy(this.textBoxSetingUseProxy.Text);
+                var wp = new WebProxy((string)this.Invoke(new Func<string>(() => this.textBoxSetingUseProxy.Text)));
                 hch.Proxy = wp;
                 hch.UseProxy = true;
             }
@@ -540,8 +543,10 @@ namespace WindowsFormsApplication_YouTubeChannel01
                 CreateNoWindow = true,
                 UseShellExecute = false
             };
-            Process process = Process.Start(psi);
-            process.WaitForExit();
+            using (Process process = Process.Start(psi))
+            {
+                process.WaitForExit();
+            }
         }
 
         /// <summary>
@@ -568,7 +573,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
             });
             this.ffmpeg(arguments);
 
-            Task.Delay(1000);
+            Task.Delay(1000).Wait();
             // サウンドトラック付きビデオ
             arguments = String.Format("-i \"{0}\" -i \"{1}\" -vcodec copy -acodec copy \"{2}\"", new object[]
             {
@@ -578,7 +583,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
             });
             this.ffmpeg(arguments);
 
-            Task.Delay(1000);
+            Task.Delay(1000).Wait();
             try
             {
                 File.Delete(fullNameVideo);
@@ -596,8 +601,9 @@ namespace WindowsFormsApplication_YouTubeChannel01
 
 
         /// <summary>
-        /// Guards the list fetch, the channel download, and the timer tick against overlapping, and
-        /// is checked when closing. It is only touched on the UI thread.
+        /// Guards the list fetch, the channel download, and the timer tick against overlapping, is
+        /// set while a single or multi download runs, and is checked when closing. It is only
+        /// touched on the UI thread.
         /// </summary>
         private bool timerWorking = false;
 
@@ -942,7 +948,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
                     {
                         var DlVideo = await DlVideoYoutubeExplodeAsync(id);
                         if (DlVideo)
-                            videosr.Downloaded = true;
+                            this.Invoke(new MySearchResultDelegate(SettingDownloadedMethod), new object[] { videosr });
                     }
                     catch (Exception ex)
                     {
@@ -1305,6 +1311,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
                     writeLog(" -> 未保存の動画: " + vidlist.Count + "個 (フィルタ処理前)");
                 }
 
+                timerWorking = true;
                 // Element 0 is the success count and element 1 is the failure count.
                 List<int> resultCount = await Task.Run(async () =>
                 {
@@ -1344,6 +1351,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
                     returns.Add(fail);
                     return returns;
                 });
+                timerWorking = false;
 
                 this.buttonMainDownloadVideo.Enabled = true;
                 this.buttonMainDownloadVideoMulti.Enabled = true;
