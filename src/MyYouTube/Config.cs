@@ -70,7 +70,7 @@ namespace MyYouTube
         }
 
         //保存リスト
-        public SavedVideos(Google.Apis.YouTube.v3.Data.Video Video, String Filename, List<int> rs, WebClient wc)
+        public SavedVideos(Google.Apis.YouTube.v3.Data.Video Video, String Filename, List<int> formatCodes, WebClient wc)
         {
             // The cache is keyed by video id, so a video whose thumbnail was fetched during a
             // search is not downloaded again here, and the reverse also holds.
@@ -107,7 +107,7 @@ namespace MyYouTube
             this.ChannelId = Video.Snippet.ChannelId;
             // The list passed in is stored as is, so changes the caller makes later show up in
             // this record.
-            this.fmts = rs;
+            this.fmts = formatCodes;
             this.Video = Video;
 
         }

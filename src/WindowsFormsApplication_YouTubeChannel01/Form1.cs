@@ -301,21 +301,21 @@ namespace WindowsFormsApplication_YouTubeChannel01
             });
 
 
-            var listHighest = youtubeService.Videos.List("snippet");
-            listHighest.MaxResults = 50; // API_MAX_LIMIT
-            listHighest.Id = videoId;
+            var videoRequest = youtubeService.Videos.List("snippet");
+            videoRequest.MaxResults = 50; // API_MAX_LIMIT
+            videoRequest.Id = videoId;
             // Only the first comma-separated region is used here, so "JP,US" gives "JP". An empty
             // box sends no RegionCode.
             string firstRegion = this.textBoxRegionCode.Text.Split(',').First();
             if (firstRegion != "")
             {
-                listHighest.RegionCode = firstRegion;
+                videoRequest.RegionCode = firstRegion;
             }
 
             VideoListResponse resp = null;
             try
             {
-                resp = listHighest.Execute();
+                resp = videoRequest.Execute();
             }
             catch (Exception e)
             {
@@ -443,7 +443,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
                 MuxNativeDownload = true;
             }
 
-            MediaStreamInfo[] streamInfos2 = new MediaStreamInfo[]{
+            MediaStreamInfo[] mergeStreamInfos = new MediaStreamInfo[]{
                 audioStreamInfo,
                 videoStreamInfo
             };
@@ -476,7 +476,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
                 // The Progress is created off the UI thread, so callbacks arrive on pool threads.
                 // That is why PrintProgressRatio marshals through Invoke.
                 Progress<double> p = new Progress<double>(PrintProgressRatio);
-                await converter.DownloadAndProcessMediaStreamsAsync(streamInfos2, fullName, "mp4", p);
+                await converter.DownloadAndProcessMediaStreamsAsync(mergeStreamInfos, fullName, "mp4", p);
             }
 
             this.Invoke(new WriteLogDelegate(WriteLogMethod), new object[] { " -> 動画を保存しました: " + fullName, true });
@@ -742,7 +742,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
                     // currentPage counts requests across all regions and is never reset per
                     // region, so MaxCount caps the total number of requests.
                     int currentPage = 1; // next is 1
-                    int nextPageToken2 = 1;
+                    int tokenPage = 1; // the page number within the current run of page tokens
                     // before holds the oldest PublishedAt seen so far, and PublishedBefore is the
                     // upper bound sent with the next request.
                     DateTime? before = null;
@@ -750,11 +750,11 @@ namespace WindowsFormsApplication_YouTubeChannel01
 
 
                     // Region処理(カンマ区切り)
-                    var rl = regionCode.Split(',').Distinct().ToList();
+                    var regions = regionCode.Split(',').Distinct().ToList();
                     // Shared across regions, so a video returned for a second region is not listed
                     // twice.
-                    HashSet<string> idDict = new HashSet<string>();
-                    foreach (var r in rl)
+                    HashSet<string> listedIds = new HashSet<string>();
+                    foreach (var r in regions)
                     {
                         // Each region is searched again from its newest video.
                         before = null;
@@ -763,26 +763,26 @@ namespace WindowsFormsApplication_YouTubeChannel01
                         {
                             // 実行
                             this.Invoke(new WriteLogDelegate(WriteLogMethod), new object[] { "取得中 Page=" + currentPage + ", Region=" + r, true });
-                            var listHighest = youtubeService.Search.List("snippet");
-                            listHighest.MaxResults = CountPerPage;
-                            listHighest.Type = "video";
-                            listHighest.ChannelId = channelId;
-                            listHighest.Order = SearchResource.ListRequest.OrderEnum.Date;
-                            listHighest.SafeSearch = SearchResource.ListRequest.SafeSearchEnum.None;
-                            listHighest.VideoDefinition = SearchResource.ListRequest.VideoDefinitionEnum.Any;
-                            listHighest.VideoDuration = SearchResource.ListRequest.VideoDurationEnum.Any;
-                            listHighest.VideoType = SearchResource.ListRequest.VideoTypeEnum.Any;
-                            if (r != "") listHighest.RegionCode = r;
-                            listHighest.PublishedBefore = PublishedBefore;
+                            var searchRequest = youtubeService.Search.List("snippet");
+                            searchRequest.MaxResults = CountPerPage;
+                            searchRequest.Type = "video";
+                            searchRequest.ChannelId = channelId;
+                            searchRequest.Order = SearchResource.ListRequest.OrderEnum.Date;
+                            searchRequest.SafeSearch = SearchResource.ListRequest.SafeSearchEnum.None;
+                            searchRequest.VideoDefinition = SearchResource.ListRequest.VideoDefinitionEnum.Any;
+                            searchRequest.VideoDuration = SearchResource.ListRequest.VideoDurationEnum.Any;
+                            searchRequest.VideoType = SearchResource.ListRequest.VideoTypeEnum.Any;
+                            if (r != "") searchRequest.RegionCode = r;
+                            searchRequest.PublishedBefore = PublishedBefore;
                             if (nextPageToken != "")
                             {
-                                listHighest.PageToken = nextPageToken;
+                                searchRequest.PageToken = nextPageToken;
                             }
 
                             SearchListResponse resp = null;
                             try
                             {
-                                resp = listHighest.Execute();
+                                resp = searchRequest.Execute();
                             }
                             catch (HttpRequestException ex)
                             {
@@ -814,7 +814,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
                             foreach (var searchResult in resp.Items)
                             {
                                 // 重複チェック
-                                if (!idDict.Add(searchResult.Id.VideoId))
+                                if (!listedIds.Add(searchResult.Id.VideoId))
                                 {
                                     this.Invoke(new WriteLogDelegate(WriteLogMethod), new object[] { "重複: " + searchResult.Id.VideoId, true });
                                     continue;
@@ -832,26 +832,26 @@ namespace WindowsFormsApplication_YouTubeChannel01
                             this.Invoke(new WriteLogDelegate(WriteLogMethod), new object[] { "RealCount = " + realCount, true });
 
                             // 最初から動画が見つからなかった場合は中断
-                            if (nextPageToken2 == 1 && realCount == 0)
+                            if (tokenPage == 1 && realCount == 0)
                             {
                                 break;
                             }
                             nextPageToken = "";
                             // Because nextPageToken was just cleared, this branch runs after every
                             // page. Paging therefore works by date rather than by page token, and
-                            // nextPageToken2 comes back to 1 on every pass.
+                            // tokenPage comes back to 1 on every pass.
                             if (nextPageToken == "" || nextPageToken == null || realCount == 0)
                             {
                                 // The next request only asks for videos published before the
                                 // oldest one seen so far. A video sharing that boundary time shows
-                                // up as a duplicate and is skipped by idDict.
+                                // up as a duplicate and is skipped by listedIds.
                                 PublishedBefore = before;
                                 nextPageToken = "";
-                                nextPageToken2 = 0;
+                                tokenPage = 0;
                                 this.Invoke(new WriteLogDelegate(WriteLogMethod), new object[] { "Next(" + nextPageToken + ")", true });
                             }
                             currentPage++;
-                            nextPageToken2++;
+                            tokenPage++;
 
                             // MaxCount 0 means no page limit. With MaxCount 3, at most 3 requests
                             // are made.
@@ -970,10 +970,10 @@ namespace WindowsFormsApplication_YouTubeChannel01
             List<Type> knownTypes = GetTypeList();
             DataContractSerializer serializer = new DataContractSerializer(typeof(MyYouTube.SavedVideos), knownTypes);
 
-            XmlWriterSettings _xws = new XmlWriterSettings();
-            _xws.Indent = true;
+            XmlWriterSettings writerSettings = new XmlWriterSettings();
+            writerSettings.Indent = true;
             using (FileStream stream = new FileStream(sv.FileName + ".xml", FileMode.Create))
-            using (XmlWriter writer = XmlWriter.Create(stream, _xws))
+            using (XmlWriter writer = XmlWriter.Create(stream, writerSettings))
             {
                 serializer.WriteObject(writer, sv);
             }
@@ -1010,10 +1010,10 @@ namespace WindowsFormsApplication_YouTubeChannel01
         {
             List<Type> knownTypes = GetTypeList();
             DataContractSerializer serializer = new DataContractSerializer(typeof(MyYouTube.Config), knownTypes);
-            XmlWriterSettings _xws = new XmlWriterSettings();
-            _xws.Indent = true;
+            XmlWriterSettings writerSettings = new XmlWriterSettings();
+            writerSettings.Indent = true;
             using (FileStream stream = new FileStream(this.saveFileDialogSetting.FileName, FileMode.Create))
-            using (XmlWriter writer = XmlWriter.Create(stream, _xws))
+            using (XmlWriter writer = XmlWriter.Create(stream, writerSettings))
             {
                 serializer.WriteObject(writer, this.settings);
             }
@@ -1043,10 +1043,10 @@ namespace WindowsFormsApplication_YouTubeChannel01
             List<Type> knownTypes = GetTypeList();
 
             DataContractSerializer serializer = new DataContractSerializer(typeof(MyYouTube.Config), knownTypes);
-            XmlReaderSettings _xws = new XmlReaderSettings();
-            _xws.IgnoreWhitespace = false;
+            XmlReaderSettings readerSettings = new XmlReaderSettings();
+            readerSettings.IgnoreWhitespace = false;
             using (FileStream stream = new FileStream(this.openFileDialogSetting.FileName, FileMode.Open))
-            using (XmlReader reader = XmlReader.Create(stream, _xws))
+            using (XmlReader reader = XmlReader.Create(stream, readerSettings))
             {
                 this.settings = (MyYouTube.Config)serializer.ReadObject(reader);
             }
@@ -1055,7 +1055,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
 
             foreach (var sr in this.SearchResult)
             {
-                int count = settings.Videos.Where(vvv => vvv.Id == sr.Id).Count();
+                int count = settings.Videos.Where(v => v.Id == sr.Id).Count();
                 sr.Downloaded = (count > 0);
             }
             // Moves the current directory so that the relative video folder follows the opened
@@ -1201,7 +1201,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
 
         private void buttonSavedVideoSearch_Click(object sender, EventArgs e)
         {
-            string dstr = this.textBoxSavedVideoSearch.Text;
+            string searchText = this.textBoxSavedVideoSearch.Text;
             // An empty search shows the full list again.
             if (this.textBoxSavedVideoSearch.Text == "")
             {
@@ -1212,7 +1212,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
 #pragma warning disable CS0618 // 型またはメンバーが旧型式です
                 // The grid shows a filtered copy, and the title match is case-sensitive. Videos
                 // saved later appear only after restore or a new search.
-                SortableBindingList<MyYouTube.SavedVideos> sbl = new SortableBindingList<MyYouTube.SavedVideos>(this.settings.Videos.Where(x => x.Title.Contains(dstr)).ToList());
+                SortableBindingList<MyYouTube.SavedVideos> sbl = new SortableBindingList<MyYouTube.SavedVideos>(this.settings.Videos.Where(x => x.Title.Contains(searchText)).ToList());
 #pragma warning restore CS0618 // 型またはメンバーが旧型式です
                 this.savedVideosBindingSource.DataSource = sbl;
             }
