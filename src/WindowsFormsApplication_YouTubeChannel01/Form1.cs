@@ -405,7 +405,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
             {
                 // A KeyNotFoundException while mapping Itag values is reported as deleted or
                 // unavailable content, or as a region-domain issue.
-                FormatCodes = streamInfos.Select(v => (int)v.Itag).ToList();
+                FormatCodes = streamInfos.Select(v => v.Itag).ToList();
                 this.Invoke(new WriteLogDelegate(WriteLogMethod), new object[] { " -> FormatCodes = " + string.Join(",", FormatCodes), true });
             }
             catch (KeyNotFoundException e)
@@ -521,8 +521,8 @@ namespace WindowsFormsApplication_YouTubeChannel01
         /// </summary>
         public void PrintProgress(double percentage)
         {
-            this.toolStripStatusLabel1.Text = (percentage).ToString("000.0000") + " %";
-            this.toolStripProgressBar1.Value = (int)(percentage);
+            this.toolStripStatusLabel1.Text = percentage.ToString("000.0000") + " %";
+            this.toolStripProgressBar1.Value = (int)percentage;
         }
 
 
@@ -558,29 +558,16 @@ namespace WindowsFormsApplication_YouTubeChannel01
             string arguments;
 
             // ビデオ
-            arguments = String.Format("-i \"{0}\" -an -vcodec copy \"{1}\"", new object[]
-            {
-            fullNameVideo,
-            TmpVideo
-            });
+            arguments = String.Format("-i \"{0}\" -an -vcodec copy \"{1}\"", fullNameVideo, TmpVideo);
             this.ffmpeg(arguments);
 
             // オーディオ
-            arguments = String.Format("-i \"{0}\" -vn -vcodec copy \"{1}\"", new object[]
-            {
-            fullNameAudio,
-            TmpAudio
-            });
+            arguments = String.Format("-i \"{0}\" -vn -vcodec copy \"{1}\"", fullNameAudio, TmpAudio);
             this.ffmpeg(arguments);
 
             Task.Delay(1000).Wait();
             // サウンドトラック付きビデオ
-            arguments = String.Format("-i \"{0}\" -i \"{1}\" -vcodec copy -acodec copy \"{2}\"", new object[]
-            {
-            TmpVideo,
-            TmpAudio,
-            fullName
-            });
+            arguments = String.Format("-i \"{0}\" -i \"{1}\" -vcodec copy -acodec copy \"{2}\"", TmpVideo, TmpAudio, fullName);
             this.ffmpeg(arguments);
 
             Task.Delay(1000).Wait();
@@ -906,8 +893,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
             // Keeps the Download checkboxes from changing while DownloadVideos reads them.
             this.dataGridViewChannelVideoList.ReadOnly = true;
 
-            var results = this.SearchResult;
-            await DownloadVideos(results);
+            await DownloadVideos(this.SearchResult);
 
             this.buttonMainDownloadVideo.Enabled = true;
             this.buttonMainDownloadVideoMulti.Enabled = true;
@@ -1346,10 +1332,7 @@ namespace WindowsFormsApplication_YouTubeChannel01
                         }
                     }
 
-                    List<int> returns = new List<int>();
-                    returns.Add(success);
-                    returns.Add(fail);
-                    return returns;
+                    return new List<int> { success, fail };
                 });
                 timerWorking = false;
 
