@@ -374,13 +374,15 @@ namespace WindowsFormsApplication_YouTubeChannel01
             }
 
 
-            // Each call builds its own HttpClient with the proxy from the text box, which is read,
-            // like CheckProxy, on the UI thread. CheckProxy also sets WebRequest.DefaultWebProxy as
-            // a side effect.
+            // Each call builds its own HttpClient with the proxy from the text box, which is checked
+            // and read in one call on the UI thread, so the address used is the one CheckProxy
+            // accepted (null when there is no valid proxy). CheckProxy also sets
+            // WebRequest.DefaultWebProxy as a side effect.
             HttpClientHandler hch = new HttpClientHandler();
-            if ((bool)this.Invoke(new Func<bool>(CheckProxy)))
+            string proxyAddress = (string)this.Invoke(new Func<string>(() => CheckProxy() ? this.textBoxSetingUseProxy.Text : null));
+            if (proxyAddress != null)
             {
-                var wp = new WebProxy((string)this.Invoke(new Func<string>(() => this.textBoxSetingUseProxy.Text)));
+                var wp = new WebProxy(proxyAddress);
                 hch.Proxy = wp;
                 hch.UseProxy = true;
             }
